@@ -55,15 +55,14 @@ namespace UnityEngine
 
         /// <summary>
         /// Calls a method by name, private ones too, as the engine calls Awake, Start, Update, invoked
-        /// and sent methods. Returns false when the target has no such method.
+        /// and sent methods. A target without such a method is left alone.
         /// </summary>
-        internal static bool Call(object target, string method, params object[] args)
+        internal static void Call(object target, string method, params object[] args)
         {
             MethodInfo found = target.GetType()
                 .GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .FirstOrDefault(m => m.Name == method && m.GetParameters().Length == args.Length);
             found?.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
-            return found != null;
         }
     }
 
@@ -102,11 +101,6 @@ namespace UnityEngine
         public bool activeSelf
         {
             get { return active; }
-        }
-
-        public bool activeInHierarchy
-        {
-            get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
 
         public void SetActive(bool value)
