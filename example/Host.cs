@@ -31,9 +31,6 @@ public static class Host
     public static void Execute(string line)
     {
         string[] words = line.Split(' ', 4, StringSplitOptions.RemoveEmptyEntries);
-        float number = 0f;
-        int width = 0;
-        int height = 0;
         switch (words.FirstOrDefault())
         {
             case null:
@@ -41,25 +38,25 @@ public static class Host
             case "click" when words.Length == 2:
                 Click(words[1]);
                 break;
-            case "wait" when words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number):
-                for (int frames = (int)Math.Round(number / Frame); frames > 0; frames--)
+            case "wait" when words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds):
+                for (int frames = (int)Math.Round(seconds / Frame); frames > 0; frames--)
                 {
                     Application.RunFrame(Frame);
                 }
                 break;
-            case "axis" when words.Length == 3 && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out number):
-                Input.SetAxis(words[1], number);
+            case "axis" when words.Length == 3 && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float value):
+                Input.SetAxis(words[1], value);
                 break;
-            case "share" when words.Length >= 3 && int.TryParse(words[1], out width) && int.TryParse(words[2], out height):
+            case "share" when words.Length >= 3 && int.TryParse(words[1], out int width) && int.TryParse(words[2], out int height):
                 AndroidInstagramManager.Instance.Share(new Texture2D(width, height), words.Length > 3 ? words[3] : string.Empty);
                 break;
             case "adid" when words.Length == 1:
                 GooglePlayUtils.Instance.GetAdvertisingId();
                 break;
             case "show" when words.Length == 1:
-                foreach (GameObject root in GameObject.Roots.ToArray())
+                foreach (GameObject shown in GameObject.ActiveObjects())
                 {
-                    Show(root.transform, root.name);
+                    Show(shown);
                 }
                 break;
             default:
@@ -83,16 +80,13 @@ public static class Host
     }
 
     /// <summary>
-    /// One line for the object and each below it that is active: what is not default of its
-    /// transform, a label's text, a texture's name, a button's state.
+    /// One line for an object: its path, what is not default of its transform, a label's text, a
+    /// texture's name, a button's state.
     /// </summary>
-    static void Show(Transform transform, string path)
+    static void Show(GameObject shown)
     {
-        if (!transform.gameObject.activeSelf)
-        {
-            return;
-        }
-        string line = path;
+        Transform transform = shown.transform;
+        string line = Path(transform);
         if (!transform.localPosition.Equals(new Vector3()))
         {
             line += " position " + transform.position;
@@ -105,23 +99,23 @@ public static class Host
         {
             line += " rotation " + transform.localEulerAngles;
         }
-        GameObject shown = transform.gameObject;
-        if (shown.GetComponent<UILabel>() != null)
+        if (shown.GetComponent<UILabel>() is UILabel label)
         {
-            line += " text \"" + shown.GetComponent<UILabel>().text + "\"";
+            line += " text \"" + label.text + "\"";
         }
-        if (shown.GetComponent<UITexture>() != null)
+        if (shown.GetComponent<UITexture>() is UITexture texture)
         {
-            line += " texture " + shown.GetComponent<UITexture>().mainTexture.name;
+            line += " texture " + texture.mainTexture.name;
         }
-        if (shown.GetComponent<UIButton>() != null)
+        if (shown.GetComponent<UIButton>() is UIButton button)
         {
-            line += shown.GetComponent<UIButton>().enabled ? " button enabled" : " button disabled";
+            line += button.enabled ? " button enabled" : " button disabled";
         }
         Console.WriteLine(line);
-        for (int i = 0; i < transform.childCount; i++)
-        {
-            Show(transform.GetChild(i), path + "/" + transform.GetChild(i).name);
-        }
+    }
+
+    static string Path(Transform transform)
+    {
+        return transform.parent == null ? transform.name : Path(transform.parent) + "/" + transform.name;
     }
 }

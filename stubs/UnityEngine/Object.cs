@@ -83,14 +83,6 @@ namespace UnityEngine
             roots.Add(this);
         }
 
-        /// <summary>
-        /// The objects at the top of the scene, for the host.
-        /// </summary>
-        public static IReadOnlyList<GameObject> Roots
-        {
-            get { return roots; }
-        }
-
         public Transform transform { get; }
 
         public GameObject gameObject
@@ -156,7 +148,10 @@ namespace UnityEngine
             return ActiveObjects().FirstOrDefault(o => o.name == name);
         }
 
-        internal static IEnumerable<GameObject> ActiveObjects()
+        /// <summary>
+        /// The objects active in the hierarchy, parents first: for the frame loop, Find and the host.
+        /// </summary>
+        public static IEnumerable<GameObject> ActiveObjects()
         {
             return roots.ToArray().SelectMany(r => r.transform.Tree());
         }
