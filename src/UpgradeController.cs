@@ -63,10 +63,6 @@ public class UpgradeController : MonoBehaviour
     /// </summary>
     public GameObject[] Specs;
 
-    public UpgradeController()
-    {
-    }
-
     private void Start()
     {
     }
