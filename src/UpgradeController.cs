@@ -121,9 +121,7 @@ public class UpgradeController : MonoBehaviour
     {
         // This reads ActiveCar before it is refreshed from CC below. If the selected car changed
         // since the last refresh, the lock state reflects the previous car.
-        string str = string.Concat(this.ActiveCar.name, "Eng1");
-        string s = PlayerPrefs.GetString(str, string.Empty);
-        if (s != string.Empty)
+        if (PlayerPrefs.GetString(this.ActiveCar.name + "Eng1", string.Empty) != string.Empty)
         {
             this.Eng2.transform.FindChild("IMG").gameObject.SetActive(true);
             this.Eng2.transform.FindChild("Lock").gameObject.SetActive(false);
@@ -140,8 +138,7 @@ public class UpgradeController : MonoBehaviour
         // This is refreshed here so that the flag key and the preview use the car currently
         // selected in CC.
         this.ActiveCar = this.CC.GetActiveCar();
-        string str1 = string.Concat(this.ActiveCar.name, "Eng2");
-        this.EvaluateUpdates(str1, 1);
+        this.EvaluateUpdates(this.ActiveCar.name + "Eng2", 1);
     }
 
     public void PrevEngine()
@@ -153,8 +150,7 @@ public class UpgradeController : MonoBehaviour
         // ActiveCar is refreshed before the key is built. The purchase methods reuse this cached
         // reference, so a tab must be opened after a car switch before buying.
         this.ActiveCar = this.CC.GetActiveCar();
-        string str = string.Concat(this.ActiveCar.name, "Eng1");
-        this.EvaluateUpdates(str, 0);
+        this.EvaluateUpdates(this.ActiveCar.name + "Eng1", 0);
     }
 
     public void NitroSelection()
@@ -164,8 +160,7 @@ public class UpgradeController : MonoBehaviour
         this.WheelsPanel.SetActive(false);
         this.WeightPanel.SetActive(false);
         this.ActiveCar = this.CC.GetActiveCar();
-        string str = string.Concat(this.ActiveCar.name, "NoS");
-        this.EvaluateUpdates(str, 2);
+        this.EvaluateUpdates(this.ActiveCar.name + "NoS", 2);
     }
 
     public void WheelsSelection()
@@ -175,8 +170,7 @@ public class UpgradeController : MonoBehaviour
         this.NitroPanel.SetActive(false);
         this.WeightPanel.SetActive(false);
         this.ActiveCar = this.CC.GetActiveCar();
-        string str = string.Concat(this.ActiveCar.name, "Wheels");
-        this.EvaluateUpdates(str, 3);
+        this.EvaluateUpdates(this.ActiveCar.name + "Wheels", 3);
     }
 
     public void WeightSelection()
@@ -186,19 +180,18 @@ public class UpgradeController : MonoBehaviour
         this.NitroPanel.SetActive(false);
         this.WheelsPanel.SetActive(false);
         this.ActiveCar = this.CC.GetActiveCar();
-        string str = string.Concat(this.ActiveCar.name, "Weight");
-        this.EvaluateUpdates(str, 4);
+        this.EvaluateUpdates(this.ActiveCar.name + "Weight", 4);
     }
 
     /// <summary>
     /// Refreshes one upgrade slot from its PlayerPrefs flag. An empty or missing value means not
     /// bought: the buy button is enabled, the "owned" text is hidden and a preview is shown. Any
-    /// stored value counts as owned. numb selects the slot: 0 is Engine1, 1 is Engine2, 2 is NoS, 3
+    /// stored value counts as owned. For slot, 0 is Engine1, 1 is Engine2, 2 is NoS, 3
     /// is Wheels and 4 is Weight. Other values do nothing.
     /// </summary>
-    public void EvaluateUpdates(string SpecificUpgrade, int numb)
+    public void EvaluateUpdates(string SpecificUpgrade, int slot)
     {
-        switch (numb)
+        switch (slot)
         {
             case 0:
                 {
