@@ -139,9 +139,8 @@ public class UIController : MonoBehaviour
     void DefaultCarSeting()
     {
 
-        string temp = "InCollectionCar" + 0;
         // Car 0 is marked as owned on every launch.
-        PlayerPrefs.SetString(temp, "True");
+        PlayerPrefs.SetString("InCollectionCar0", "True");
         string c = "Car" + "00";
         // A missing key reads as "Choosen", so only a "Purchased" value is left alone. Anything
         // else is set to "Choosen".
