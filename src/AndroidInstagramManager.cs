@@ -18,10 +18,8 @@ public class AndroidInstagramManager : SA.Pattern.Singleton<AndroidInstagramMana
     }
 
     public void Share(Texture2D texture, string message) {
-        byte[] val = texture.EncodeToPNG();
         // The PNG reaches the native side as Base64 text.
-        string value = Convert.ToBase64String(val);
-        AN_SocialSharingProxy.InstagramPostImage(value, message);
+        AN_SocialSharingProxy.InstagramPostImage(Convert.ToBase64String(texture.EncodeToPNG()), message);
     }
 
     //--------------------------------------
@@ -34,10 +32,10 @@ public class AndroidInstagramManager : SA.Pattern.Singleton<AndroidInstagramMana
 
     private void OnPostFailed(string data) {
         // Non-numeric data throws a FormatException, so no listener hears of it.
-        int val = Convert.ToInt32(data);
+        int code = Convert.ToInt32(data);
         // Codes other than 1 and 2, including 0 from a null string, report a missing app.
         InstagramPostResult result = InstagramPostResult.NO_APPLICATION_INSTALLED;
-        switch (val) {
+        switch (code) {
             case 1:
                 result = InstagramPostResult.NO_APPLICATION_INSTALLED;
                 break;
